@@ -16,17 +16,17 @@ public class PinguCageHandler : MonoBehaviour {
 			throw new System.Exception(" PinguCageHandler: cage objects not set up correctly...");
 		}
 
-		// Registering OpenCage here means collecting the item opens the cage.
 		gameCtrl = GameController.instance;
 
 		itemCtrl = cageClosed.GetComponent<ItemHandler>();
 		ropeAnimation = GetComponentInChildren<Animation>();
 
-		// Reset runs first so every cage starts closed with its items restored.
+		// Registering OpenCage here means collecting the item opens the cage.
 		itemCtrl.ConsumeDelegate = new ItemHandler.ConsumeDelegateType(OpenCage);
 
 		pinguSpriteAnim = GetComponentInChildren<exSpriteAnimation>();
 
+		// Reset runs first so every cage starts closed with its items restored.
 		Reset();
 	}
 
